@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace w3InputSettingsPatcher
+{
+    public partial class App : Application
+    {
+    }
+}
