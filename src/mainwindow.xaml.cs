@@ -360,20 +360,20 @@ namespace w3InputSettingsPatcher
 
         #region Other Tools
         /// <summary>
-        /// This handler is shared by both key boxes, but it always writes to txtBoxKeyToAssign.
+        /// This handler is shared by both key boxes and writes to the one that raised it.
         /// Focusing it replaces any typed text with the "IK_" prefix.
         /// </summary>
         private void txtBoxKeyToAssign_GotFocus(object sender, RoutedEventArgs e)
         {
-            txtBoxKeyToAssign.Text = "IK_";
+            ((TextBox)sender).Text = "IK_";
         }
 
         private void txtBoxKeyToAssign_LostFocus(object sender, RoutedEventArgs e)
         {
             // Leaves the box empty again if nothing was typed after the prefix.
-            if (txtBoxKeyToAssign.Text == "IK_")
+            if (((TextBox)sender).Text == "IK_")
             {
-                txtBoxKeyToAssign.Text = "";
+                ((TextBox)sender).Text = "";
             }
         }
         #endregion
