@@ -25,7 +25,6 @@ namespace w3InputSettingsPatcher
         #region Setup
         private void OnLoadSetup()
         {
-            this.UpdatetabCtrlMs();
             
         }
 
@@ -399,13 +398,14 @@ namespace w3InputSettingsPatcher
 
         #region QueueToActionForLaterSetup
         /// <summary>
-        /// The order matters: settings are loaded first, because the file lookup and the flyout
-        /// setup read Settings fields. TryToFindInputFile and FillUpSectionsListBox are async void
-        /// and are not awaited.
+        /// The order matters: settings are loaded first, because the startup tab, the file lookup
+        /// and the flyout setup read Settings fields. TryToFindInputFile and FillUpSectionsListBox
+        /// are async void and are not awaited.
         /// </summary>
         private void MetroWindow_Loaded(object sender, RoutedEventArgs e)
         {
             CheckForSettings();
+            UpdatetabCtrlMs();
             TryToFindInputFile();
             FillUpSectionsListBox();
             SetupSettingsFlyout();
