@@ -129,6 +129,12 @@ namespace w3InputSettingsPatcher
                 var inputData = new List<string>();
                 var userInput = new List<string>();
 
+                if (!File.Exists(Settings.optionInputsPointer))
+                {
+                    await this.ShowMessageAsync("I Can't Do That", "There needs to be a valid input.settings file set in the options.");
+                    return;
+                }
+
                 FileInfo file = new FileInfo(Settings.optionInputsPointer);
                 // The read-only flag is lifted so WriteAllLines can replace the file. It is set
                 // again only when the option asks for it.
@@ -360,11 +366,14 @@ namespace w3InputSettingsPatcher
         #region Other Tools
         /// <summary>
         /// This handler is shared by both key boxes and writes to the one that raised it.
-        /// Focusing it replaces any typed text with the "IK_" prefix.
+        /// Focusing an empty box puts the "IK_" prefix in it; typed text is kept.
         /// </summary>
         private void txtBoxKeyToAssign_GotFocus(object sender, RoutedEventArgs e)
         {
-            ((TextBox)sender).Text = "IK_";
+            if (((TextBox)sender).Text == "")
+            {
+                ((TextBox)sender).Text = "IK_";
+            }
         }
 
         private void txtBoxKeyToAssign_LostFocus(object sender, RoutedEventArgs e)

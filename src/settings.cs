@@ -30,19 +30,19 @@ namespace w3InputSettingsPatcher
             string returnValue = null;
             string settingsInexPath = "settings.ini";
 
-            //Generat settings.ini if doesn't exist
-            if (!File.Exists(settingsInexPath))
-            {
-                string[] defdata = {
-                    "[InputSettingsFilePath]=C:\\",
-                    "[DefaultTab]=0",
-                    "[SetToReadOnly]=true"
-                };
-                File.WriteAllLines(settingsInexPath, defdata);
-            }
-
             try
             {
+                //Generat settings.ini if doesn't exist
+                if (!File.Exists(settingsInexPath))
+                {
+                    string[] defdata = {
+                        "[InputSettingsFilePath]=C:\\",
+                        "[DefaultTab]=0",
+                        "[SetToReadOnly]=true"
+                    };
+                    File.WriteAllLines(settingsInexPath, defdata);
+                }
+
                 //Search data from settings.ini
                 string[] settingsData = File.ReadAllLines(settingsInexPath);
                 foreach (string s in settingsData)
@@ -66,6 +66,9 @@ namespace w3InputSettingsPatcher
             catch
             {
                 MessageBox.Show("Couldn't find or generate settings.ini", "Fatal Error", MessageBoxButton.OK, MessageBoxImage.Error);
+                // The app cannot run without its settings, so it ends here instead of failing
+                // later in UpdateSettings on the null value.
+                Environment.Exit(1);
                 return null;
             }
 
