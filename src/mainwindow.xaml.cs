@@ -40,12 +40,12 @@ namespace w3InputSettingsPatcher
         /// </summary>
         private async void FillUpSectionsListBox()
         {
-            string falliBack = "default.ini";
-            if (File.Exists(falliBack))
+            string defaultIniPath = "default.ini";
+            if (File.Exists(defaultIniPath))
             {
                 var sections = new List<string>();
 
-                foreach (string line in File.ReadAllLines(falliBack))
+                foreach (string line in File.ReadAllLines(defaultIniPath))
                 {
                     if (line.StartsWith("["))
                     {
@@ -227,7 +227,7 @@ namespace w3InputSettingsPatcher
 
             string currentSection = null;
             string keybindAreaStart = null;
-            string entryInMySettings = null;
+            string patchSection = null;
             int failSafe = 0;
 
             try
@@ -299,7 +299,7 @@ namespace w3InputSettingsPatcher
                             keybindAreaStart = line;
 
                             // Walks the whole accepted patch list for each matching header. Once
-                            // entryInMySettings equals the header, lines are copied until the next
+                            // patchSection equals the header, lines are copied until the next
                             // header, so the header itself is written first. If the patch repeats
                             // a section header, the header is emitted again along with each of its
                             // blocks.
@@ -307,14 +307,14 @@ namespace w3InputSettingsPatcher
                             {
                                 if (patchLine.StartsWith("["))
                                 {
-                                    entryInMySettings = patchLine;
+                                    patchSection = patchLine;
                                 }
 
                                 // keybindAreaStart is not reset between headers in the file.
-                                // entryInMySettings starts as null and keeps the last patch header
+                                // patchSection starts as null and keeps the last patch header
                                 // seen, so the comparison only matches inside the block of the
                                 // current header.
-                                if (keybindAreaStart == entryInMySettings)
+                                if (keybindAreaStart == patchSection)
                                 {
                                     keybindsToApply.Add(patchLine);
                                 }
@@ -652,17 +652,17 @@ namespace w3InputSettingsPatcher
         /// </summary>
         private async void btnGetVanillaInputsFile_Click(object sender, RoutedEventArgs e)
         {
-            string falliBack = "default.ini";
+            string defaultIniPath = "default.ini";
             int failSafe = 0;
 
             try
             {
-                if (File.Exists(falliBack))
+                if (File.Exists(defaultIniPath))
                 {
                     var useful = new List<string>();
-                    var sometheMove = new List<string>();
+                    var oldData = new List<string>();
 
-                    foreach (string line in File.ReadAllLines(falliBack))
+                    foreach (string line in File.ReadAllLines(defaultIniPath))
                     {
                         if (!line.StartsWith("//"))
                         {
@@ -675,10 +675,10 @@ namespace w3InputSettingsPatcher
 
                     foreach (string line in File.ReadAllLines(Settings.optionInputsPointer))
                     {
-                        sometheMove.Add(line);
+                        oldData.Add(line);
                     }
 
-                    var store1012 = sometheMove.ToArray();
+                    var store1012 = oldData.ToArray();
                     // This backup is written before the overwrite. If the backup write fails, the
                     // catch block runs and the settings file is left unchanged.
                     File.WriteAllLines(String.Format("{0}.bck2", Settings.optionInputsPointer), store1012);

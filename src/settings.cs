@@ -28,23 +28,23 @@ namespace w3InputSettingsPatcher
         private static string GetSetting(string set)
         {
             string returnValue = null;
-            string settingsInexPath = "settings.ini";
+            string settingsIniPath = "settings.ini";
 
             try
             {
                 //Generat settings.ini if doesn't exist
-                if (!File.Exists(settingsInexPath))
+                if (!File.Exists(settingsIniPath))
                 {
                     string[] defdata = {
                         "[InputSettingsFilePath]=C:\\",
                         "[DefaultTab]=0",
                         "[SetToReadOnly]=true"
                     };
-                    File.WriteAllLines(settingsInexPath, defdata);
+                    File.WriteAllLines(settingsIniPath, defdata);
                 }
 
                 //Search data from settings.ini
-                string[] settingsData = File.ReadAllLines(settingsInexPath);
+                string[] settingsData = File.ReadAllLines(settingsIniPath);
                 foreach (string s in settingsData)
                 {
                     if (s.StartsWith(set))
@@ -77,14 +77,14 @@ namespace w3InputSettingsPatcher
         public static void SetSetting(string set, string value)
         {
             List<string> dataRaw = new List<string>();
-            string settingsInexPath = "settings.ini";
-            FileInfo fileInfo = new FileInfo(settingsInexPath);
+            string settingsIniPath = "settings.ini";
+            FileInfo fileInfo = new FileInfo(settingsIniPath);
             // The file is left read-only after every write, so it must be unlocked before
             // rewriting.
             fileInfo.IsReadOnly = false;
 
             //Loop each line
-            foreach (string s in File.ReadAllLines(settingsInexPath))
+            foreach (string s in File.ReadAllLines(settingsIniPath))
             {
                 if (s.StartsWith(set))
                 {
@@ -98,7 +98,7 @@ namespace w3InputSettingsPatcher
                 }
             }
             string[] data = dataRaw.ToArray();
-            File.WriteAllLines(settingsInexPath, data);
+            File.WriteAllLines(settingsIniPath, data);
             // Locked again even if the file was writable before.
             fileInfo.IsReadOnly = true;
         }
