@@ -55,10 +55,10 @@ namespace w3InputSettingsPatcher
 
                 
                 listSelectSections.ItemsSource = sections;
-                UpdatelblSelectSections(sections.Count.ToString());
+                UpdategrpBoxavailableSections(sections.Count.ToString());
 
                 listSelectSectionsCreatePatch.ItemsSource = sections;
-                UpdatelistSelectSectionsCreatePatch(sections.Count.ToString());
+                UpdategrpBoxavailableSectionsCreatePatch(sections.Count.ToString());
                 return;
             }
             else
@@ -196,7 +196,7 @@ namespace w3InputSettingsPatcher
             SettingsFlyout.IsOpen = true;
         }
 
-        private void Button_Click(object sender, RoutedEventArgs e)
+        private void btnAbout_Click(object sender, RoutedEventArgs e)
         {
             txtAboutInfo.Text = "Made with users and mod makes in mind this app makes setting up keybinds for The Witcher 3 extremely simple.\n\nMade by welreTia";
             AboutFlyout.IsOpen = true;
@@ -394,12 +394,12 @@ namespace w3InputSettingsPatcher
         }
 
 
-        public void UpdatelblSelectSections(string sectionsCount)
+        public void UpdategrpBoxavailableSections(string sectionsCount)
         {
             grpBoxavailableSections.Header = String.Format("Select from {0} available sections", sectionsCount);
         }
 
-        public void UpdatelistSelectSectionsCreatePatch(string sectionsCount)
+        public void UpdategrpBoxavailableSectionsCreatePatch(string sectionsCount)
         {
             grpBoxavailableSectionsCreatePatch.Header = String.Format("There are {0} available sections", sectionsCount);
         }
@@ -422,8 +422,8 @@ namespace w3InputSettingsPatcher
             // The file version of the running assembly is shown in both the status bar and the
             // About flyout.
             var version = FileVersionInfo.GetVersionInfo(Assembly.GetExecutingAssembly().Location).FileVersion;
-            version1.Content = version;
-            version2.Text = version;
+            statusVersion.Content = version;
+            txtAboutVersion.Text = version;
 
         }
 
