@@ -142,9 +142,7 @@ namespace w3InputSettingsPatcher
 
                 foreach (string section in listSelectSections.SelectedItems)
                 {
-                    // Looks the selected item up in Items again. The result is the same header
-                    // string, so userInput is just the selected headers.
-                    userInput.Add((string)listSelectSections.Items[listSelectSections.Items.IndexOf(section)]); 
+                    userInput.Add(section);
                 }
 
                 foreach (string line in File.ReadAllLines(Settings.optionInputsPointer))
@@ -163,8 +161,7 @@ namespace w3InputSettingsPatcher
                     }
                 }
 
-                var markTaken = inputData.ToArray();
-                File.WriteAllLines(Settings.optionInputsPointer, markTaken);
+                File.WriteAllLines(Settings.optionInputsPointer, inputData);
 
                 if (Settings.optionSetReadOnly)
                 {
@@ -330,11 +327,9 @@ namespace w3InputSettingsPatcher
                     // The backup holds the file as it was read, before patching. A second patch
                     // overwrites the same .bck file, so only the state before the latest patch is
                     // kept.
-                    var backupOldFile = myData.ToArray();
-                    File.WriteAllLines(backupPointer, backupOldFile);
+                    File.WriteAllLines(backupPointer, myData);
 
-                    var rightAbove = keybindsToApply.ToArray();
-                    File.WriteAllLines(inputFilePointer, rightAbove);
+                    File.WriteAllLines(inputFilePointer, keybindsToApply);
 
                     if (Settings.optionSetReadOnly)
                     {
@@ -548,7 +543,7 @@ namespace w3InputSettingsPatcher
 
                 foreach (string section in listSelectSectionsCreatePatch.SelectedItems)
                 {
-                    userInput.Add((string)listSelectSectionsCreatePatch.Items[listSelectSectionsCreatePatch.Items.IndexOf(section)]);
+                    userInput.Add(section);
                 }
 
                 foreach (string section in userInput)
@@ -579,10 +574,9 @@ namespace w3InputSettingsPatcher
                     }
                 }
 
-                var display = displayList.ToArray();
                 txtBoxCurrentlyInPatch.Text = "";
 
-                foreach (string someText in display)
+                foreach (string someText in displayList)
                 {
                     txtBoxCurrentlyInPatch.Text += String.Format("{0}\n", someText);
                 }
@@ -623,7 +617,6 @@ namespace w3InputSettingsPatcher
                         storage.Add(keybind);
                     }
                 }
-                var data = storage.ToArray();
 
                 SaveFileDialog sfd = new SaveFileDialog();
                 sfd.Filter = "Text file (*.txt)|*.txt";
@@ -631,7 +624,7 @@ namespace w3InputSettingsPatcher
 
                 if (sfd.ShowDialog() == true)
                 {
-                    File.WriteAllLines(sfd.FileName, data);
+                    File.WriteAllLines(sfd.FileName, storage);
 
                     await this.ShowMessageAsync("Success", String.Format("Successfully created a patch file in\n{0}", sfd.FileName));
                 }
@@ -678,13 +671,11 @@ namespace w3InputSettingsPatcher
                         oldData.Add(line);
                     }
 
-                    var store1012 = oldData.ToArray();
                     // This backup is written before the overwrite. If the backup write fails, the
                     // catch block runs and the settings file is left unchanged.
-                    File.WriteAllLines(String.Format("{0}.bck2", Settings.optionInputsPointer), store1012);
+                    File.WriteAllLines(String.Format("{0}.bck2", Settings.optionInputsPointer), oldData);
 
-                    var data = useful.ToArray();
-                    File.WriteAllLines(Settings.optionInputsPointer, data);
+                    File.WriteAllLines(Settings.optionInputsPointer, useful);
 
                     await this.ShowMessageAsync("Success!", String.Format("A vanilla input.settings as been successfully created in\n{0}\nA backup of your old file was also created.", Settings.optionInputsPointer));
 

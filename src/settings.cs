@@ -97,8 +97,7 @@ namespace w3InputSettingsPatcher
                     dataRaw.Add(s);
                 }
             }
-            string[] data = dataRaw.ToArray();
-            File.WriteAllLines(settingsIniPath, data);
+            File.WriteAllLines(settingsIniPath, dataRaw);
             // Locked again even if the file was writable before.
             fileInfo.IsReadOnly = true;
         }
